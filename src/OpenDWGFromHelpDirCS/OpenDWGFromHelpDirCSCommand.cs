@@ -1,9 +1,8 @@
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.DatabaseServices;
 using Autodesk.AutoCAD.EditorInput;
-using Autodesk.AutoCAD.Geometry;
 using System.Diagnostics;
+using System.IO;
 
 namespace OpenDWGFromHelpDirCS
 {
@@ -24,7 +23,7 @@ namespace OpenDWGFromHelpDirCS
 				string path;
 				path = Application.GetSystemVariable("HELPPREFIX").ToString();
 				int pos;
-				pos = path.LastIndexOf('\\');
+				pos = path.LastIndexOf(Path.DirectorySeparatorChar);
 				path = path.Remove(pos + 1);
 				fileName = path + fileName + ".dwg";
 			
@@ -51,12 +50,12 @@ namespace OpenDWGFromHelpDirCS
 				string path;
 				path = Application.GetSystemVariable("HELPPREFIX").ToString();
 				int pos;
-				pos = path.LastIndexOf('\\');
+				pos = path.LastIndexOf(Path.DirectorySeparatorChar);
 				path = path.Remove(pos + 1);
 				fileName = path + fileName;
 				
 				try{
-					Process.Start(fileName);
+					Process.Start(new ProcessStartInfo(fileName) { UseShellExecute = true });
 				}catch(System.Exception){
 					Application.DocumentManager.MdiActiveDocument.Editor.WriteMessage("Hiba: nem megfelelő fájlnév vagy nem létező fájl!\n");
 				  }
